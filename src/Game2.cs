@@ -227,7 +227,7 @@ namespace _2_Player_Tetris
                 //Pause Menu
                 if (btnPlay.isClicked) paused = false;
 
-                if (btnQuit.isClicked) CurrentGameState = GameState.MainMenu;
+                if (btnQuit.isClicked) { CurrentGameState = GameState.MainMenu; paused = false; }
 
                 btnPlay.Update(mouse);
                 btnQuit.Update(mouse);
@@ -252,18 +252,18 @@ namespace _2_Player_Tetris
                     btnCredits.Update(mouse);
                     break;
                 case GameState.Singleplayer:
-                    if (btnSinglePlay.isClicked) CurrentGameState = GameState.Singleplayer;
-                    btnSinglePlay.Update(mouse);
+                    if (btnMainMenu.isClicked) CurrentGameState = GameState.MainMenu;
+                    btnMainMenu.Update(mouse);
                     
                     break;
                 case GameState.Multiplayer:
-                    if (btnMultiPlay.isClicked) CurrentGameState = GameState.Multiplayer;
-                    btnMultiPlay.Update(mouse);
+                    if (btnMainMenu.isClicked) CurrentGameState = GameState.MainMenu;
+                    btnMainMenu.Update(mouse);
                     break;
                 case GameState.Credits:
-                    if (btnCredits.isClicked) CurrentGameState = GameState.Credits;
+                    if (btnMainMenu.isClicked) CurrentGameState = GameState.MainMenu;
                 
-                    btnCredits.Update(mouse);
+                    btnMainMenu.Update(mouse);
                     break;
             }
 
@@ -304,15 +304,6 @@ namespace _2_Player_Tetris
             lineVorher = lineNachher;
             lineVorher2 = lineNachher2;
 
-            {
-                spriteBatch.DrawString(font, "Lines: " + lines.ToString(), new Vector2(415, 245), Color.White);
-                spriteBatch.DrawString(font, "Lines: " + lines_2.ToString(), new Vector2(1015, 245), Color.White);
-                spriteBatch.DrawString(font, "Level: " + level.ToString(), new Vector2(415, 270), Color.White);
-                spriteBatch.DrawString(font, "Level: " + level_2.ToString(), new Vector2(1015, 270), Color.White);
-                spriteBatch.DrawString(font, "Score: " + score.ToString(), new Vector2(415, 295), Color.White);
-                spriteBatch.DrawString(font, "Score: " + score_2.ToString(), new Vector2(1015, 295), Color.White);
-            }
-
             switch (CurrentGameState)
             {
                 case GameState.MainMenu:
@@ -334,6 +325,7 @@ namespace _2_Player_Tetris
                 case GameState.Multiplayer:
                     x_offset = x_offset_multi;
                     y_offset = y_offset_multi;
+                    x_offset_next = 420;
                     spriteBatch.Draw(background, screenrect, Color.White);
                     drawField();
                     drawfield2();
@@ -346,6 +338,16 @@ namespace _2_Player_Tetris
                 case GameState.Credits:
                     btnMainMenu.Draw(spriteBatch);
                     break;
+            }
+
+            if (CurrentGameState == GameState.Singleplayer || CurrentGameState == GameState.Multiplayer) // Zahlen über dem Spielfeld
+            {
+                spriteBatch.DrawString(font, "Lines: " + lines.ToString(), new Vector2(415, 245), Color.White);
+                spriteBatch.DrawString(font, "Lines: " + lines_2.ToString(), new Vector2(1015, 245), Color.White);
+                spriteBatch.DrawString(font, "Level: " + level.ToString(), new Vector2(415, 270), Color.White);
+                spriteBatch.DrawString(font, "Level: " + level_2.ToString(), new Vector2(1015, 270), Color.White);
+                spriteBatch.DrawString(font, "Score: " + score.ToString(), new Vector2(415, 295), Color.White);
+                spriteBatch.DrawString(font, "Score: " + score_2.ToString(), new Vector2(1015, 295), Color.White);
             }
 
             if (paused)
