@@ -1015,7 +1015,7 @@ namespace _2_Player_Tetris
             int yDimension = block1.Y;
 
             int downValue = bottom + 1;
-            if (status == "I_0" || status == "I_2") downValue = 1;
+            if (status == "I_0" || status == "I_2") downValue = 3;
             if (status == "I_1" || status == "I_3") downValue = 4;
 
             int endX = xDimension + left;
@@ -1047,7 +1047,7 @@ namespace _2_Player_Tetris
             int yDimension = block2.Y;
 
             int downValue = bottom2 + 1;
-            if (status_2 == "I_0" || status_2 == "I_2") downValue = 1;
+            if (status_2 == "I_0" || status_2 == "I_2") downValue = 3;
             if (status_2 == "I_1" || status_2 == "I_3") downValue = 4;
 
             int endX = xDimension + left2;
@@ -1629,7 +1629,7 @@ namespace _2_Player_Tetris
             {
                 for (int j = 1; j < 11; j++) // vielfarbiges Feld !!
                 {
-                    if (gamefield2.field2[i, j] != 0)
+                    if (gamefield2.field2[i, j] != 0 && gamefield2.field2[i, j] != 9)
                     {
                         zahl++;
                         if (zahl == 10)

@@ -69,5 +69,90 @@ namespace _2_Player_Tetris.Tests
                 Assert.Equal("MainMenu", Get(game, "CurrentGameState").ToString());
             }
         }
+
+        [Fact]
+        public void SingleplayerPiecesLandAndFullLinesClearAndCount()
+        {
+            using (Game2 game = new Game2())
+            {
+                Call(game, "new_block", 6); // O
+                Call(game, "drop");
+                Assert.Equal(2, gamefield.field[19, 5]);
+                Assert.Equal(2, gamefield.field[18, 6]);
+
+                for (int round = 1; round <= 3; round++) // je vier Reihen, nach 10 Reihen Level 2
+                {
+                    Dispose();
+                    for (int row = 16; row <= 19; row++) Fill(gamefield.field, row, 6, 6);
+                    gamefield.field[15, 1] = 3; // Stein darüber rückt nach unten
+                    Call(game, "new_block", 5); // I, gedreht senkrecht in Spalte 6
+                    Call(game, "rotate");
+                    Call(game, "drop");
+                    Assert.Equal(3, gamefield.field[19, 1]);
+                    for (int j = 2; j < 11; j++) Assert.Equal(0, gamefield.field[19, j]);
+                    if (round == 1)
+                    {
+                        Assert.Equal(4, (int)Get(game, "lines"));
+                        Assert.Equal(1000, (int)Get(game, "score"));
+                        Assert.Equal(1, (int)Get(game, "level"));
+                    }
+                }
+                Assert.Equal(12, (int)Get(game, "lines"));
+                Assert.Equal(2, (int)Get(game, "level"));
+            }
+        }
+
+        [Fact]
+        public void MultiplayerClearedLinesArriveAsGreyRowsThatStay()
+        {
+            using (Game2 game = new Game2())
+            {
+                for (int row = 18; row <= 19; row++) Fill(gamefield.field, row, 5, 6);
+                Call(game, "new_block", 6); // O in Spalte 5 und 6
+                Call(game, "drop");
+                Assert.Equal(2, (int)Get(game, "lines"));
+                for (int j = 1; j < 11; j++) Assert.Equal(9, gamefield2.field2[18, j]);
+                for (int j = 1; j < 11; j++) Assert.Equal(9, gamefield2.field2[19, j]);
+
+                for (int row = 14; row <= 15; row++) Fill(gamefield2.field2, row, 5, 6);
+                Call(game, "new_block_2", 6);
+                Call(game, "drop2"); // landet auf Reihe 16 und 17
+                Call(game, "new_block_2", 6);
+                Call(game, "drop2"); // füllt Reihe 14 und 15
+                Assert.Equal(2, (int)Get(game, "lines_2"));
+                Assert.Equal(2, gamefield2.field2[17, 5]);
+                for (int j = 1; j < 11; j++) Assert.Equal(9, gamefield2.field2[19, j]);
+                for (int j = 1; j < 11; j++) Assert.Equal(9, gamefield.field[19, j]);
+                for (int j = 1; j < 11; j++) Assert.Equal(9, gamefield.field[18, j]);
+
+                Call(game, "new_block", 6);
+                Call(game, "drop");
+                Assert.Equal(2, (int)Get(game, "lines"));
+                Assert.Equal(2, gamefield.field[17, 5]);
+            }
+        }
+
+        [Fact]
+        public void HorizontalIlandsOnTheFloorAndPiecesStopAtTheWalls()
+        {
+            using (Game2 game = new Game2())
+            {
+                Call(game, "new_block", 5); // I waagrecht in Spalte 4 bis 7
+                Call(game, "drop");
+                for (int j = 4; j <= 7; j++) Assert.Equal(1, gamefield.field[19, j]);
+
+                Call(game, "new_block", 6);
+                for (int i = 0; i < 6; i++) Call(game, "moveLeft");
+                Call(game, "drop");
+                Assert.Equal(2, gamefield.field[19, 1]);
+                Assert.Equal(2, gamefield.field[19, 2]);
+
+                Call(game, "new_block", 6);
+                for (int i = 0; i < 6; i++) Call(game, "moveRight");
+                Call(game, "drop");
+                Assert.Equal(2, gamefield.field[19, 9]);
+                Assert.Equal(2, gamefield.field[19, 10]);
+            }
+        }
     }
 }
