@@ -204,7 +204,7 @@ namespace _2_Player_Tetris
                     float deltaTime = (float)gameTime.ElapsedGameTime.TotalSeconds; // falls neuer Zeitraum benötigt wird
                     speed += level; //Geschwindigkeit
 
-                    speed_2 += level_2; //multiplayer
+                    if (CurrentGameState == GameState.Multiplayer) speed_2 += level_2; //multiplayer
 
                     if (speed >= 80)
                     {
@@ -233,8 +233,8 @@ namespace _2_Player_Tetris
                 btnQuit.Update(mouse);
             }
 
-            UpdateInput(blop, punch, woosh);
-            UpdateInput_2(blop, punch, woosh);
+            if (!paused && CurrentGameState != GameState.MainMenu) UpdateInput(blop, punch, woosh);
+            if (!paused && CurrentGameState == GameState.Multiplayer) UpdateInput_2(blop, punch, woosh);
 
             switch (CurrentGameState)
             {
@@ -1168,7 +1168,7 @@ namespace _2_Player_Tetris
             {
                 for (int j = yDimension; j <= startY; j++)
                 {
-                    if (gamefield.field[j, startX] != 0)
+                    if (gamefield.field[j, i] != 0)
                     {
                         if (isStone(j - yDimension, i - 1 - xDimension))
                         {
@@ -1197,7 +1197,7 @@ namespace _2_Player_Tetris
             {
                 for (int j = yDimension; j <= startY; j++)
                 {
-                    if (gamefield2.field2[j, startX] != 0)
+                    if (gamefield2.field2[j, i] != 0)
                     {
                         if (isStone2(j - yDimension, i - 1 - xDimension))
                         {
@@ -1313,9 +1313,8 @@ namespace _2_Player_Tetris
                 {
                     // einmal nach unten drop
                   drop();
-
+                  punch.Play(); 
                 }
-                punch.Play(); 
             }
             else if (state.IsKeyDown(Keys.R))
             {
@@ -1599,7 +1598,7 @@ namespace _2_Player_Tetris
             {
                 for (int j = 1; j < 11; j++) // vielfarbiges Feld !!
                 {
-                    if (gamefield.field[i, j] != 0 && gamefield.field[i, j] != 9)
+                    if (gamefield.field[i, j] != 0)
                     { 
                         zahl++;
                         if (zahl == 10)
@@ -1629,7 +1628,7 @@ namespace _2_Player_Tetris
             {
                 for (int j = 1; j < 11; j++) // vielfarbiges Feld !!
                 {
-                    if (gamefield2.field2[i, j] != 0 && gamefield2.field2[i, j] != 9)
+                    if (gamefield2.field2[i, j] != 0)
                     {
                         zahl++;
                         if (zahl == 10)
@@ -1786,12 +1785,12 @@ namespace _2_Player_Tetris
 
         private void fillLine(int i) //Blöcke werden in line gefüllt ( unten)
         {
-            int hole = random.Next(11) + 1;
+            int hole = random.Next(10) + 1;
             for (int j = 0; j < 11; j++)
             {
                 if (j == hole) 
                 {
-                    gamefield.field[i, j] = 9;
+                    gamefield.field[i, j] = 0;
                 }
                 else
                 {
@@ -1802,12 +1801,12 @@ namespace _2_Player_Tetris
 
         private void fillLine2(int i) //Blöcke werden in line gefüllt ( unten)
         {
-            int hole = random.Next(11) + 1;
+            int hole = random.Next(10) + 1;
             for (int j = 0; j < 11; j++)
             {
                 if (j == hole)
                 {
-                    gamefield2.field2[i, j] = 9;
+                    gamefield2.field2[i, j] = 0;
                 }
                 else
                 {
@@ -1993,11 +1992,11 @@ namespace _2_Player_Tetris
                 for (int j = 1; j < 11; j++)
 
                 {
-                    if (i == 0) { i++; }
+                    if (i == 0) { continue; }
                     else
                     {
-                        temp1_2[i, j] = gamefield2.field2[i, j];
-                        gamefield2.field2[i -1, j] = temp1_2[i, j];
+                        temp1_2[i - 1, j] = gamefield2.field2[i, j]; // temp1_2 hält das hochgeschobene Feld (für addLines)
+                        gamefield2.field2[i -1, j] = temp1_2[i - 1, j];
                          
                     }
                 }
@@ -2011,11 +2010,11 @@ namespace _2_Player_Tetris
                 for (int j = 1; j < 11; j++)
 
                 {
-                    if (i == 0) { i++; }
+                    if (i == 0) { continue; }
                     else
                     {
-                        temp1[i, j] = gamefield.field[i, j];
-                        gamefield.field[i - 1, j] = temp1[i, j];
+                        temp1[i - 1, j] = gamefield.field[i, j]; // temp1 hält das hochgeschobene Feld (für addLines2)
+                        gamefield.field[i - 1, j] = temp1[i - 1, j];
 
                     }
                 }

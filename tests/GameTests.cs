@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Reflection;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
@@ -15,6 +16,9 @@ namespace _2_Player_Tetris.Tests
             System.Array.Copy(field, gamefield.field, field.Length);
             System.Array.Copy(field2, gamefield2.field2, field2.Length);
         }
+
+        // SDL entlädt libGL mit dem Fenster jedes Spiels, MonoGame behält die GL-Funktionszeiger des ersten: libGL bleibt geladen
+        static GameTests() => System.Runtime.InteropServices.NativeLibrary.Load("libGL.so.1");
 
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         static object Get(object o, string name) => o.GetType().GetField(name, Private).GetValue(o);
@@ -51,7 +55,12 @@ namespace _2_Player_Tetris.Tests
         {
             using (Game2 game = new Game2())
             {
+                List<Keys> keys = (List<Keys>)typeof(Keyboard).GetField("_keys", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
                 game.RunOneFrame();
+                keys.Add(Keys.X); // X gedrückt im Hauptmenü und in der Pause: kein Teil fällt
+                game.RunOneFrame();
+                Assert.Equal(field, gamefield.field);
+                keys.Clear();
                 Click(game, "btnSinglePlay");
                 Click(game, "btnMainMenu");
                 Assert.Equal("MainMenu", Get(game, "CurrentGameState").ToString());
@@ -59,9 +68,13 @@ namespace _2_Player_Tetris.Tests
                 Click(game, "btnMultiPlay");
                 FieldInfo paused = typeof(Game2).GetField("paused", Private);
                 paused.SetValue(game, true); // wie Enter
+                keys.Add(Keys.X);
+                game.RunOneFrame();
+                Assert.Equal(field, gamefield.field);
                 Click(game, "btnPlay");
                 Assert.False((bool)paused.GetValue(game));
                 Assert.Equal("Multiplayer", Get(game, "CurrentGameState").ToString());
+                Assert.NotEqual(field, gamefield.field); // nach Play fällt das Teil
 
                 paused.SetValue(game, true);
                 Click(game, "btnQuit");
@@ -102,17 +115,27 @@ namespace _2_Player_Tetris.Tests
             }
         }
 
+        static void AssertGreyRowWithOneHole(int[,] f, int row)
+        {
+            int holes = 0;
+            for (int j = 1; j < 11; j++) if (f[row, j] == 0) holes++; else Assert.Equal(9, f[row, j]);
+            Assert.Equal(1, holes);
+        }
+
         [Fact]
-        public void MultiplayerClearedLinesArriveAsGreyRowsThatStay()
+        public void MultiplayerClearedLinesArriveAsGreyRowsThatStayTillTheHoleIsFilled()
         {
             using (Game2 game = new Game2())
             {
+                gamefield.field[17, 1] = 3; // rückt nach dem Löschen auf Reihe 19, mit den grauen Reihen wieder hoch
+                gamefield2.field2[19, 1] = 3; // rückt mit den grauen Reihen hoch
                 for (int row = 18; row <= 19; row++) Fill(gamefield.field, row, 5, 6);
                 Call(game, "new_block", 6); // O in Spalte 5 und 6
                 Call(game, "drop");
                 Assert.Equal(2, (int)Get(game, "lines"));
-                for (int j = 1; j < 11; j++) Assert.Equal(9, gamefield2.field2[18, j]);
-                for (int j = 1; j < 11; j++) Assert.Equal(9, gamefield2.field2[19, j]);
+                Assert.Equal(3, gamefield2.field2[17, 1]);
+                AssertGreyRowWithOneHole(gamefield2.field2, 18);
+                AssertGreyRowWithOneHole(gamefield2.field2, 19);
 
                 for (int row = 14; row <= 15; row++) Fill(gamefield2.field2, row, 5, 6);
                 Call(game, "new_block_2", 6);
@@ -121,19 +144,27 @@ namespace _2_Player_Tetris.Tests
                 Call(game, "drop2"); // füllt Reihe 14 und 15
                 Assert.Equal(2, (int)Get(game, "lines_2"));
                 Assert.Equal(2, gamefield2.field2[17, 5]);
-                for (int j = 1; j < 11; j++) Assert.Equal(9, gamefield2.field2[19, j]);
-                for (int j = 1; j < 11; j++) Assert.Equal(9, gamefield.field[19, j]);
-                for (int j = 1; j < 11; j++) Assert.Equal(9, gamefield.field[18, j]);
+                AssertGreyRowWithOneHole(gamefield2.field2, 19);
+                Assert.Equal(3, gamefield.field[17, 1]);
+                AssertGreyRowWithOneHole(gamefield.field, 18);
+                AssertGreyRowWithOneHole(gamefield.field, 19);
 
+                for (int j = 1; j < 11; j++) // Loch der untersten grauen Reihe gefüllt: sie wird gelöscht
+                {
+                    if (gamefield.field[19, j] == 0) gamefield.field[19, j] = 3;
+                    if (gamefield2.field2[19, j] == 0) gamefield2.field2[19, j] = 3;
+                }
                 Call(game, "new_block", 6);
                 Call(game, "drop");
-                Assert.Equal(2, (int)Get(game, "lines"));
-                Assert.Equal(2, gamefield.field[17, 5]);
+                Call(game, "new_block_2", 6);
+                Call(game, "drop2");
+                Assert.Equal(3, (int)Get(game, "lines"));
+                Assert.Equal(3, (int)Get(game, "lines_2"));
             }
         }
 
         [Fact]
-        public void HorizontalIlandsOnTheFloorAndPiecesStopAtTheWalls()
+        public void HorizontalIlandsOnTheFloorAndPiecesStopAtWallsAndStones()
         {
             using (Game2 game = new Game2())
             {
@@ -152,6 +183,18 @@ namespace _2_Player_Tetris.Tests
                 Call(game, "drop");
                 Assert.Equal(2, gamefield.field[19, 9]);
                 Assert.Equal(2, gamefield.field[19, 10]);
+
+                Dispose(); // Z: rechts neben der oberen Reihe ein Stein, unter dem die untere Reihe Platz hätte
+                gamefield.field[1, 6] = 3;
+                gamefield2.field2[1, 6] = 3;
+                Call(game, "new_block", 4);
+                Call(game, "new_block_2", 4);
+                Call(game, "moveRight");
+                Call(game, "moveRight2");
+                Call(game, "drop");
+                Call(game, "drop2");
+                Assert.Equal(0, gamefield.field[19, 7]);
+                Assert.Equal(0, gamefield2.field2[19, 7]);
             }
         }
     }
