@@ -116,8 +116,8 @@ namespace _2_Player_Tetris
 
             contentManager = new ContentManager(Services);//Reserved !
 
-            graphics.PreferredBackBufferWidth = 1200;
-            graphics.PreferredBackBufferHeight = 700;
+            graphics.PreferredBackBufferWidth = screenWidth;
+            graphics.PreferredBackBufferHeight = screenHeight;
             graphics.IsFullScreen = false;
 
             block1 = new block(4,0);
@@ -273,7 +273,7 @@ namespace _2_Player_Tetris
         {
             GraphicsDevice.Clear(Color.White);  //Lösche den Buffer Hintergrund, falls gewünscht
 
-            Rectangle screenrect = new Rectangle(0, 0, 1200, 700);//größe
+            Rectangle screenrect = new Rectangle(0, 0, screenWidth, screenHeight);//größe
 
             spriteBatch.Begin();
 
@@ -671,9 +671,9 @@ namespace _2_Player_Tetris
             rotation = 0;
             checkState();
 
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < hoehe; i++)
             {
-                for (int j = 0; j < 4; j++)
+                for (int j = 0; j < breite; j++)
                 {
                     move[i, j+current_block_pos_x] = current_block[i, j];
                 }
@@ -688,9 +688,9 @@ namespace _2_Player_Tetris
             rotation2 = 0;
             checkState2();
 
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < hoehe; i++)
             {
-                for (int j = 0; j < 4; j++)
+                for (int j = 0; j < breite; j++)
                 {
                     move2[i, j + current_block_pos_x_2] = current_block2[i, j];
                 }
@@ -703,9 +703,9 @@ namespace _2_Player_Tetris
             rotation = 0;
             checkState();
 
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < hoehe; i++)
             {
-                for (int j = 0; j < 4; j++)
+                for (int j = 0; j < breite; j++)
                 {
                     move[i, j + current_block_pos_x] = current_block[i, j];
                 }
@@ -721,9 +721,9 @@ namespace _2_Player_Tetris
             rotation2 = 0;
             checkState2();
 
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < hoehe; i++)
             {
-                for (int j = 0; j < 4; j++)
+                for (int j = 0; j < breite; j++)
                 {
                     move2[i, j + current_block_pos_x_2] = current_block2[i, j];
                 }
@@ -1231,9 +1231,9 @@ namespace _2_Player_Tetris
         private void abgleich() // überprüfung ob der block im array und array in feld stimmen
         {
             Console.WriteLine("-------BLOCK------");
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < hoehe; i++)
             {
-                for (int j = 0; j < 4; j++)
+                for (int j = 0; j < breite; j++)
                 {
                     Console.Write(" "+ current_block[i, j]);
                 }
@@ -1249,9 +1249,9 @@ namespace _2_Player_Tetris
         private void abgleich_2() // überprüfung ob der block im array und array in feld stimmen (PLayer 2)
         {
             Console.WriteLine("-------BLOCK-2----");
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < hoehe; i++)
             {
-                for (int j = 0; j < 4; j++)
+                for (int j = 0; j < breite; j++)
                 {
                     Console.Write(" " + current_block2[i, j]);
                 }
@@ -1515,9 +1515,9 @@ namespace _2_Player_Tetris
             else if (nextBlock == 5) current_next_block = block1.I_0;
             else if (nextBlock == 6) current_next_block = block1.O_0;
 
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < hoehe; i++)
             {
-                for (int j = 0; j < 4; j++)
+                for (int j = 0; j < breite; j++)
                 {
                     int blockCode = current_next_block[i, j];
                     spriteBatch.Draw(blocksprite, new Rectangle(x_Pos, y_Pos, block_height, block_height), colors[blockCode]);
@@ -1543,9 +1543,9 @@ namespace _2_Player_Tetris
             else if (nextBlock2 == 5) current_next_block2 = block1.I_0;
             else if (nextBlock2 == 6) current_next_block2 = block1.O_0;
 
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < hoehe; i++)
             {
-                for (int j = 0; j < 4; j++)
+                for (int j = 0; j < breite; j++)
                 {
                     int blockCode = current_next_block2[i, j];
                     spriteBatch.Draw(blocksprite, new Rectangle(x_Pos, y_Pos, block_height, block_height), colors[blockCode]);
