@@ -191,7 +191,7 @@ namespace _2_Player_Tetris
 
             if (!paused && CurrentGameState != GameState.MainMenu)
             {
-                if (Keyboard.GetState().IsKeyDown(Keys.Enter))
+                if (keyboard.IsKeyDown(Keys.Enter))
                 {
                     paused = true;
                     btnPlay.isClicked = false;
@@ -201,7 +201,6 @@ namespace _2_Player_Tetris
 
                 if (gameTime != null) 
                 {
-                    float deltaTime = (float)gameTime.ElapsedGameTime.TotalSeconds; // falls neuer Zeitraum benötigt wird
                     speed += level; //Geschwindigkeit
 
                     if (CurrentGameState == GameState.Multiplayer) speed_2 += level_2; //multiplayer
@@ -1708,9 +1707,6 @@ namespace _2_Player_Tetris
 
         private int addLines(int anzahl) // nach löschen werden linien aufgefüllt
         {
-            int gameover = 0;
-
-
             for (int i = 0; i < 20; i++)
             {
                 for (int j = 1; j < 11; j++)
@@ -1747,9 +1743,6 @@ namespace _2_Player_Tetris
 
         private int addLines2(int anzahl) // nach löschen werden linien aufgefüllt
         {
-            int gameover = 0;
-
-
             for (int i = 0; i < 20; i++)
             {
                 for (int j = 1; j < 11; j++)
