@@ -1073,7 +1073,7 @@ namespace _2_Player_Tetris
 
         private bool leftCheck()
         {
-            bool flag_2 = true;
+            bool flag = true;
             int xDimension = block1.X;
             int yDimension = block1.Y;
 
@@ -1085,8 +1085,8 @@ namespace _2_Player_Tetris
             //Wenn am xMin-Rand
             if (block1.X == 0)
             {
-                flag_2 = false;
-                return flag_2;
+                flag = false;
+                return flag;
             }
             else
             {
@@ -1100,20 +1100,20 @@ namespace _2_Player_Tetris
                             if (isStone(j - yDimension, i + 1 - xDimension))
                             {
                                 System.Console.WriteLine("linksVOLL");
-                                flag_2 = false;
-                                return flag_2;
+                                flag = false;
+                                return flag;
                             }
                         }
                     }
                 }
 
-                return flag_2;
+                return flag;
             }
         }
 
         private bool leftCheck2()
         {
-            bool flag_2 = true;
+            bool flag = true;
             int xDimension = block2.X;
             int yDimension = block2.Y;
 
@@ -1125,8 +1125,8 @@ namespace _2_Player_Tetris
             //Wenn am xMin-Rand
             if (block2.X == 0)
             {
-                flag_2 = false;
-                return flag_2;
+                flag = false;
+                return flag;
             }
             else
             {
@@ -1140,14 +1140,14 @@ namespace _2_Player_Tetris
                             if (isStone2(j - yDimension, i + 1 - xDimension))
                             {
                                 System.Console.WriteLine("linksVOLL");
-                                flag_2 = false;
-                                return flag_2;
+                                flag = false;
+                                return flag;
                             }
                         }
                     }
                 }
 
-                return flag_2;
+                return flag;
             }
         }
 
@@ -1155,7 +1155,7 @@ namespace _2_Player_Tetris
 
         private bool rightCheck()
         {
-            bool flag_2 = true;
+            bool flag = true;
             int xDimension = block1.X;
             int yDimension = block1.Y;
 
@@ -1172,19 +1172,19 @@ namespace _2_Player_Tetris
                         if (isStone(j - yDimension, i - 1 - xDimension))
                         {
                             System.Console.WriteLine("rechtsVOLL");
-                            flag_2 = false;
-                            return flag_2;
+                            flag = false;
+                            return flag;
                         }
                     }
                 }
             }
 
-            return flag_2;
+            return flag;
         }
 
         private bool rightCheck2()
         {
-            bool flag_2 = true;
+            bool flag = true;
             int xDimension = block2.X;
             int yDimension = block2.Y;
 
@@ -1201,13 +1201,13 @@ namespace _2_Player_Tetris
                         if (isStone2(j - yDimension, i - 1 - xDimension))
                         {
                             System.Console.WriteLine("rechtsVOLL");
-                            flag_2 = false;
-                            return flag_2;
+                            flag = false;
+                            return flag;
                         }
                     }
                 }
             }
-            return flag_2;
+            return flag;
         }
 
         //------------------------------------------
