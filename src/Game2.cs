@@ -1889,7 +1889,7 @@ namespace _2_Player_Tetris
 
         //--------------------------------------------
 
-        private bool isFree2(char direction) //true = frei
+        private bool isFreeInner(char direction) //true = frei
         {
             ////////////// spezielle Startpositionen wegen Vertikaler Anordnung
             bool flag = true;
@@ -1918,7 +1918,7 @@ namespace _2_Player_Tetris
 
             return flag;
         }
-        private bool isFree2_2(char direction_2) //true = frei
+        private bool isFreeInner_2(char direction_2) //true = frei
         {
             ////////////// spezielle Startpositionen wegen Vertikaler Anordnung
             bool flag = true;
@@ -1957,11 +1957,11 @@ namespace _2_Player_Tetris
             bottom = breite-1;
 
             if (isFree('l')) left = 1;
-            if (isFree2('l')) left = 2;
+            if (isFreeInner('l')) left = 2;
             if (isFree('r')) right = 2;
-            if (isFree2('r')) right = 1;
+            if (isFreeInner('r')) right = 1;
             if (isFree('d')) bottom = 2;
-            if (isFree2('d')) bottom = 1;
+            if (isFreeInner('d')) bottom = 1;
         }
 
         private void abmessungen_2()
@@ -1971,11 +1971,11 @@ namespace _2_Player_Tetris
             bottom2 = breite-1;
 
             if (isFree_2('l')) left2 = 1;
-            if (isFree2_2('l')) left2 = 2;
+            if (isFreeInner_2('l')) left2 = 2;
             if (isFree_2('r')) right2 = 2;
-            if (isFree2_2('r')) right2 = 1;
+            if (isFreeInner_2('r')) right2 = 1;
             if (isFree_2('d')) bottom2 = 2;
-            if (isFree2_2('d')) bottom2 = 1;
+            if (isFreeInner_2('d')) bottom2 = 1;
         }
 
         private void spielfeld_hoch2()
